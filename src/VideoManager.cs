@@ -30,6 +30,7 @@ public class VideoManager : MonoBehaviour
         // Add order is priority order: ShowVideo uses the first network that reports ready.
         videoAds.Add(new ApplifierVideoAds());
         videoAds.Add(new AppodealVideoAds(Configurator.Instance.PlatformConfiguration.appodealKey));
+        videoAds.Add(new VungleVideoAds());
 
         initialized = true;
     }

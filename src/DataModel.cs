@@ -1,0 +1,3 @@
+public static class DataModel {
+	public static readonly PlayerInfo PlayerInfo = new PlayerInfo();
+}

@@ -1,0 +1,3 @@
+public class GamePlayManager {
+	public enum EnvironmentSitation { DAY, NIGHT, SUN_RAIN, NIGHT_RAIN }
+}
