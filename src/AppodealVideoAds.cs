@@ -34,7 +34,10 @@ public class AppodealVideoAds : IVideoAds
         this.callback = callback;
         // Cleared before showing so CanShowRewarded stays false until the next onVideoLoaded.
         available = false;
-        Appodeal.show(2);
+        if (!Appodeal.show(2))
+        {
+            CallVideoCallback(UnityEngine.Advertisements.ShowResult.Failed);
+        }
     }
 
     public bool CanShowVideo()
@@ -49,7 +52,9 @@ public class AppodealVideoAds : IVideoAds
 
     public void CallVideoCallback(UnityEngine.Advertisements.ShowResult result)
     {
-        callback.CallCallback(result);
+        var completed = callback;
+        callback = null;
+        completed.CallCallback(result);
     }
 
     private event Action<UnityEngine.Advertisements.ShowResult> callback;
@@ -84,11 +89,11 @@ public class AppodealVideoCallbacks : AndroidJavaProxy
 
     void onVideoFinished()
     {
-        // Only a finished video reports back; other outcomes raise no result.
         appodeal.CallVideoCallback(UnityEngine.Advertisements.ShowResult.Finished);
     }
 
     void onVideoClosed()
     {
+        appodeal.CallVideoCallback(UnityEngine.Advertisements.ShowResult.Skipped);
     }
 }

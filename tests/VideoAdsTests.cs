@@ -27,8 +27,12 @@ public class VideoAdsTests
 	}
 
 	[Fact]
-	public void AppodealWithAnEmptyKeyIsNotReady()
+	public void AppodealWithAnEmptyKeyIsNotReadyAndFailsToShow()
 	{
-		Assert.False(new AppodealVideoAds("").CanShowVideo());
+		var ads = new AppodealVideoAds("");
+		var results = new List<ShowResult>();
+		Assert.False(ads.CanShowVideo());
+		ads.ShowVideo(results.Add);
+		Assert.Equal(new[] { ShowResult.Failed }, results);
 	}
 }

@@ -4,6 +4,7 @@ using UnityEngine;
 public static class Appodeal
 {
 	static AndroidJavaProxy videoCallbacks;
+	static bool loaded;
 
 	public static void setVideoCallbacks(AndroidJavaProxy listener)
 	{
@@ -12,13 +13,18 @@ public static class Appodeal
 
 	public static void initialize(string appKey)
 	{
-		videoCallbacks.Invoke(string.IsNullOrEmpty(appKey) ? "onVideoFailedToLoad" : "onVideoLoaded");
+		loaded = !string.IsNullOrEmpty(appKey);
+		videoCallbacks.Invoke(loaded ? "onVideoLoaded" : "onVideoFailedToLoad");
 	}
 
-	public static void show(int adTypes)
+	public static bool show(int adTypes)
 	{
+		if (!loaded)
+			return false;
+		loaded = false;
 		videoCallbacks.Invoke("onVideoShown");
 		videoCallbacks.Invoke("onVideoFinished");
 		videoCallbacks.Invoke("onVideoClosed");
+		return true;
 	}
 }
